@@ -14,7 +14,6 @@ namespace Verse
         public string LabelShort;
         public Pawn_HealthTracker health = new Pawn_HealthTracker();
     }
-
     public class Pawn_HealthTracker
     {
         public HediffSet hediffSet = new HediffSet();
