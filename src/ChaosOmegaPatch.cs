@@ -44,14 +44,14 @@ namespace ChaosAllOmega
                                   Pawn pawn, Thing ingested, int ingestAmount)
         {
             // Get the potential hediffs the pawn already has
-            var hediffsToRemove = pawn.health.hediffSet.hediffs
+            var heldDefNames = pawn.health.hediffSet.hediffs
                 .FindAll(h => potentialHediffDefs.Contains(h.def.defName))
                 .Select(h => h.def.defName)
                 .ToList();
 
             // Find unique (not already had) hediffs
             List<string> unique = potentialHediffDefs.FindAll(h =>
-                !hediffsToRemove.Contains(HediffDef.Named(h).defName)
+                !heldDefNames.Contains(HediffDef.Named(h).defName)
             );
 
             // If there are unique mutations left, give one
